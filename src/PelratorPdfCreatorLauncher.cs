@@ -16,7 +16,7 @@ internal static class PelratorPdfCreatorLauncher
             // instead of a generic start failure.
             if (!File.Exists(javaw))
             {
-                throw new FileNotFoundException("Nerasta į programą įtraukta Java aplinka.", javaw);
+                throw new FileNotFoundException("Nerasta į programą įtraukta Java aplinka. " + javaw, javaw);
             }
 
             string arguments = "-Xms128m -Xmx512m -Dfile.encoding=UTF-8 -Denersa.language=LT "
